@@ -1,6 +1,6 @@
 namespace Mobile;
 
-public partial class App : Application
+public partial class App : Microsoft.Maui.Controls.Application
 {
     private readonly AppShell _appShell;
     private Window _mainWindow;

@@ -1,0 +1,8 @@
+namespace Mobile.Application.Models;
+
+public enum DeliveryStatus
+{
+    Loading,
+    Ready,
+    Completed
+}

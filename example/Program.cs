@@ -1,0 +1,4 @@
+using Mobile;
+
+PlatformStandIn.Start(MauiProgram.CreateMauiApp());
+Console.WriteLine(Shell.Current.CurrentState.Location);

@@ -1,0 +1,6 @@
+namespace Mobile.Services;
+
+public interface IIdentityService
+{
+    Task<string> SignInAsync(string userName, string password);
+}

@@ -1,0 +1,6 @@
+namespace Mobile.Services;
+
+public interface ISettingsService
+{
+    string AuthAccessToken { get; set; }
+}

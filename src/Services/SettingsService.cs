@@ -1,0 +1,6 @@
+namespace Mobile.Services;
+
+public class SettingsService : ISettingsService
+{
+    public string AuthAccessToken { get; set; }
+}
