@@ -71,7 +71,7 @@ public class AppTests
         shipmentViewModel.VehicleNumber = "AB-123";
         shipmentViewModel.AssignVehicleCommand.Execute(null);
         Assert.Equal(DeliveryStatus.Loading, shipmentViewModel.CurrentStatus);
-        Assert.True(page.FindByName<ContentView>("Desing_63_64").IsVisible);
+        Assert.True(page.FindByName<ContentView>("LoadingPanel").IsVisible);
         WeakReferenceMessenger.Default.Send(new BoxScannedMessage("BOX-1"));
         WeakReferenceMessenger.Default.Send(new BoxScannedMessage("BOX-2"));
         Assert.Equal(("BOX-2", 2), (shipmentViewModel.LastBoxCode, shipmentViewModel.ScannedBoxesCount));
